@@ -8,7 +8,7 @@ namespace MyProject
     public class MyClass
     {
         public static SqlConnection My_con;
-        public static string M_str_sqlcon = "Data Source=203.0.113.10,1433;Database=Examsystem;User id=sa;PWD=<password>";
+        public static string M_str_sqlcon = "Data Source=" + Class_Function.ReadIniStr("服务器", "地址") + ";Database=Examsystem;User id=sa;PWD=<password>";
         /// <summary>
         /// Any exception while opening is caught and reported as false.
         /// </summary>
