@@ -36,11 +36,16 @@ namespace MyProject
         Class_Move move;
 
         /// <summary>
-        /// ParentForm is known once the control has loaded, so the drag helper is created here.
+        /// ParentForm is known once the control has loaded, so the drag helper is created here
+        /// unless Bool_Edit already made it: Load can come again (Mono raises it when the handle is
+        /// recreated), and the handlers Bool_Edit bound must stay removable.
         /// </summary>
         void Control_Pw_Load(object sender, EventArgs e)
         {
-            move = new Class_Move(this.ParentForm);
+            if (move == null)
+            {
+                move = new Class_Move(this.ParentForm);
+            }
         }
 
         MyModule MyMc = new MyModule();

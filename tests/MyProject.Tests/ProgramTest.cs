@@ -82,7 +82,7 @@ public abstract class ProgramTest : IDisposable
         }
     }
 
-    /// <summary>A picture file of the given colour, or one padded past kilobytes KB.</summary>
+    /// <summary>A picture file of the given colour, or one padded to kilobytes + 1 KB.</summary>
     protected static string Picture(string name, Color color, int kilobytes = 0)
     {
         string path = Path.Combine(Work, name);
@@ -98,7 +98,7 @@ public abstract class ProgramTest : IDisposable
         {
             using (FileStream fs = new FileStream(path, FileMode.Append))
             {
-                fs.Write(new byte[kilobytes * 1024 + 1], 0, kilobytes * 1024 + 1);
+                fs.Write(new byte[kilobytes * 1024 + 1024], 0, kilobytes * 1024 + 1024);
             }
         }
         return path;
@@ -113,10 +113,31 @@ public abstract class ProgramTest : IDisposable
         }
     }
 
+    /// <summary>The stage as the program opens it, shown.</summary>
+    protected static Frm_main OpenStage()
+    {
+        Frm_main frm = new Frm_main();
+        frm.Show();
+        Application.DoEvents();
+        return frm;
+    }
+
+    /// <summary>Raises a control's own input event (OnClick, OnMouseMove, OnKeyDown...).</summary>
+    protected static void Raise(Control control, string method, EventArgs e)
+    {
+        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+            .Invoke(control, new object[] { e });
+    }
+
     /// <summary>Clicks a control as the mouse would.</summary>
     protected static void Click(Control control)
     {
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        Raise(control, "OnClick", EventArgs.Empty);
+    }
+
+    protected static void Mouse(Control control, string method, MouseButtons button, int x, int y)
+    {
+        Raise(control, method, new MouseEventArgs(button, 1, x, y, 0));
     }
 
     protected static ToolStripItem MenuItem(Control control, string text)

@@ -10,8 +10,7 @@ public class StageTests : ProgramTest
     [Fact]
     public void The_stage_builds_its_controls_from_the_database_in_setting_up_mode()
     {
-        Frm_main frm = new Frm_main();
-        frm.Show();
+        Frm_main frm = OpenStage();
 
         Assert.Equal(new[] { "一等奖抽奖", "二等奖抽奖", "三等奖抽奖" }, frm.list_pw.Select(p => p.Lb_Name.Text));
         Assert.Equal(new[] { "第一代表队", "第二代表队", "第三代表队" }, frm.list_score.Select(s => s.Lb_Name.Text));
@@ -25,8 +24,7 @@ public class StageTests : ProgramTest
     [Fact]
     public void A_round_click_in_running_mode_selects_the_round_and_shows_its_name_and_tile()
     {
-        Frm_main frm = new Frm_main();
-        frm.Show();
+        Frm_main frm = OpenStage();
         frm.btn_mode.PerformClick();
         Assert.True(MyModule.bool_start);
         Assert.False(frm.list_pw[0].Bool_Edit);
@@ -44,8 +42,7 @@ public class StageTests : ProgramTest
     [Fact]
     public void A_round_click_in_setting_up_mode_does_nothing()
     {
-        Frm_main frm = new Frm_main();
-        frm.Show();
+        Frm_main frm = OpenStage();
 
         Click(frm.list_pw[0].Lb_Name);
 
@@ -57,8 +54,7 @@ public class StageTests : ProgramTest
     public void A_round_with_a_picture_shows_it_over_the_stage()
     {
         Execute("update 环节设置 set 照片=? where id=3", Bytes(new Bitmap(Picture("round.png", Color.Blue))));
-        Frm_main frm = new Frm_main();
-        frm.Show();
+        Frm_main frm = OpenStage();
         frm.SetMode(true);
 
         Click(frm.list_pw[2].Lb_Name);
@@ -74,8 +70,7 @@ public class StageTests : ProgramTest
         Class_Function.WriteIni("一等奖奖项", "top1", "120");
         Class_Function.WriteIni("一等奖奖项", "width", "300");
         Class_Function.WriteIni("一等奖奖项", "height", "200");
-        Frm_main frm = new Frm_main();
-        frm.Show();
+        Frm_main frm = OpenStage();
         frm.SetMode(true);
         Click(frm.list_pw[0].Lb_Name);
         Assert.Equal(new Rectangle(100, 120, 300, 200), frm.tile.Bounds);
@@ -94,8 +89,7 @@ public class StageTests : ProgramTest
     public void The_data_button_opens_the_data_window_with_its_list()
     {
         Execute("insert into 题库 (类别, 题目) values ('一等奖', '001')");
-        Frm_main frm = new Frm_main();
-        frm.Show();
+        Frm_main frm = OpenStage();
 
         frm.btn_data.PerformClick();
 
