@@ -145,8 +145,10 @@ namespace MyProject
             TitleManage tm = new TitleManage { Dock = DockStyle.Fill };
             Form frm = new Form { Text = "数据管理", Size = new Size(900, 600), StartPosition = FormStartPosition.CenterParent };
             frm.Controls.Add(tm);
-            tm.Initialize();
+            // The grid makes its columns once it has a form, and Mono makes them again when the form
+            // is first shown: Initialize() hides the ID column after that.
             frm.Show(this);
+            tm.Initialize();
         }
     }
 }
