@@ -127,6 +127,7 @@ namespace MyProject
                 BeginInvoke(new MethodInvoker(old.Dispose));
             }
             string name = row["名称"].ToString();
+            Class_Function.SetImage();//the tile's picture may have changed since the last round
             tile = new BasicControl(1, name + "奖项");
             tile.ID = int.Parse(row["id"].ToString());
             tile.Str_name = name;

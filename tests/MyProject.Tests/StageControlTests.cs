@@ -208,7 +208,6 @@ public class StageControlTests : ProgramTest
         Assert.Equal("上中", Ini("一等奖奖项", "对齐方式"));
         Assert.Equal("Black", Ini("一等奖奖项", "颜色"));
 
-        Class_Function.SetImage();
         Click(frm.list_pw[0].Lb_Name);
         Assert.NotNull(frm.tile.BackgroundImage);
         Assert.Equal(ContentAlignment.TopCenter, frm.tile.Lb_Name.TextAlign);
