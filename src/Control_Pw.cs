@@ -231,7 +231,7 @@ namespace MyProject
             tb_name.Visible = false;
             button1.Visible = false;
             Lb_Name.Visible = true;
-            Lb_Name.Text = s;
+            Str_name = s;
 
             // Single quotes are doubled so the name stays inside the SQL string literal; ID is an
             // int and needs no quoting.

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace MyProject
@@ -31,6 +32,11 @@ namespace MyProject
             Items.AddRange(new ToolStripItem[] { cbFamily, cbSize, cbbold, cbitalic, cbunderline, cbfontcolor,
                 cb_horleft, cb_horcenter, cb_horright, cb_vertop, cb_, toolStripButton4, toolStripDropDownButton1,
                 txt_width, txt_height, txt_hor, txt_ver });
+            // Mono sizes a ToolStripTextBox from its TextBox's preferred width, which is 0 there.
+            foreach (ToolStripTextBox box in new[] { txt_width, txt_height, txt_hor, txt_ver })
+            {
+                box.TextBox.MinimumSize = new Size(40, 0);
+            }
         }
     }
 }

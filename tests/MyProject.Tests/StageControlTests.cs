@@ -102,6 +102,20 @@ public class StageControlTests : ProgramTest
     }
 
     [Fact]
+    public void A_second_rename_starts_from_the_first_new_name_and_keeps_it()
+    {
+        Control_Pw pw = OpenStage().list_pw[0];
+        MenuItem(pw, "重命名").PerformClick();
+        pw.tb_name.Text = "特等奖";
+        Raise(pw.tb_name, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+
+        MenuItem(pw, "重命名").PerformClick();
+        Assert.Equal("特等奖", pw.tb_name.Text);
+        Raise(pw.tb_name, "OnLeave", System.EventArgs.Empty);
+        Assert.Equal("特等奖", Query("select 别名 from 环节设置 where id=1").Rows[0][0]);
+    }
+
+    [Fact]
     public void Team_tiles_show_their_row_are_placed_from_their_settings_and_keep_font_and_picture()
     {
         Execute("update 代表队 set 得分=12.5 where id=2");
@@ -187,6 +201,15 @@ public class StageControlTests : ProgramTest
         Assert.Equal(tile.Left.ToString(), MyModule.toolbar.txt_hor.Text);
         Assert.Equal(tile.Lb_Name.Font.FontFamily.Name, MyModule.toolbar.cbFamily.Text);
         Assert.True(MyModule.toolbar.cbbold.Checked && MyModule.toolbar.cbbold.Enabled);
+    }
+
+    [Fact]
+    public void The_toolbar_boxes_for_size_and_place_can_be_read()
+    {
+        Control_Toolbar toolbar = OpenStage().toolbar;
+
+        Assert.All(new[] { toolbar.txt_width, toolbar.txt_height, toolbar.txt_hor, toolbar.txt_ver },
+            box => Assert.InRange(box.Bounds.Width, 40, 60));
     }
 
     [Fact]

@@ -40,6 +40,17 @@ public class StageTests : ProgramTest
     }
 
     [Fact]
+    public void A_new_round_tile_is_tall_enough_to_show_its_name()
+    {
+        Frm_main frm = OpenStage();
+        frm.SetMode(true);
+
+        Click(frm.list_pw[0].Lb_Name);
+
+        Assert.InRange(frm.tile.Lb_Name.Height, frm.tile.Lb_Name.Font.Height, frm.tile.Height);
+    }
+
+    [Fact]
     public void A_round_click_in_setting_up_mode_does_nothing()
     {
         Frm_main frm = OpenStage();
