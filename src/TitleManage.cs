@@ -442,8 +442,8 @@ namespace MyProject
                     return;
                 }
                 // Reading fields of a row marked Deleted throws an exception, so such rows are
-                // skipped.
-                if (dtTemp.Rows[rowIndex].RowState == DataRowState.Deleted)
+                // skipped, as is the blank row the grid enters while a row is removed.
+                if (dtTemp.Rows[rowIndex].RowState == DataRowState.Deleted || nn["ID", rowIndex].Value == null)
                 {
                     return;
                 }

@@ -1,7 +1,10 @@
 // Stand-in for Aspose.Cells, a paid library that is not to be used. Only the members TitleManage
-// calls, handed on to NPOI: Open reads the first sheet of an .xls or .xlsx, Save writes an .xlsx.
+// calls, handed on to NPOI: Open reads the first sheet of an .xls or .xlsx, Save writes the format
+// the file name's extension names (.xls as Excel 97-2003, anything else as .xlsx).
+using System;
 using System.Data;
 using System.IO;
+using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 
@@ -49,9 +52,44 @@ namespace Aspose.Cells
 
         public void Save(string fileName)
         {
+            IWorkbook target = book;
+            if (string.Equals(Path.GetExtension(fileName), ".xls", StringComparison.OrdinalIgnoreCase) && !(book is HSSFWorkbook))
+            {
+                target = new HSSFWorkbook();
+                CopyTo(target);
+            }
             using (FileStream stream = File.Create(fileName))
             {
-                book.Write(stream, false);
+                target.Write(stream, false);
+            }
+        }
+
+        /// <summary>Copies each sheet's text cells, their style and the column widths.</summary>
+        void CopyTo(IWorkbook target)
+        {
+            for (int i = 0; i < book.NumberOfSheets; i++)
+            {
+                ISheet from = book.GetSheetAt(i);
+                ISheet to = target.CreateSheet(from.SheetName);
+                foreach (IRow row in from)
+                {
+                    IRow newRow = to.CreateRow(row.RowNum);
+                    foreach (ICell cell in row)
+                    {
+                        ICell newCell = newRow.CreateCell(cell.ColumnIndex);
+                        newCell.SetCellValue(cell.StringCellValue);
+                        if (cell.CellStyle.Index != 0)
+                        {
+                            IFont font = target.CreateFont();
+                            font.FontHeightInPoints = cell.CellStyle.GetFont(book).FontHeightInPoints;
+                            font.IsBold = cell.CellStyle.GetFont(book).IsBold;
+                            newCell.CellStyle = target.CreateCellStyle();
+                            newCell.CellStyle.Alignment = cell.CellStyle.Alignment;
+                            newCell.CellStyle.SetFont(font);
+                        }
+                        to.SetColumnWidth(cell.ColumnIndex, from.GetColumnWidth(cell.ColumnIndex));
+                    }
+                }
             }
         }
     }

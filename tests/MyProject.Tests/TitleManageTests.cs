@@ -199,6 +199,20 @@ public class TitleManageTests : ProgramTest
     }
 
     [Fact]
+    public void Deleting_the_second_to_last_item_from_the_toolbar_shows_no_error()
+    {
+        AddItems("一等奖", 3);
+        Open();
+        Select(1);
+        using (Answers answers = new Answers())
+        {
+            Tool("toolbtn_del").PerformClick();
+            Assert.Equal(new[] { "删除成功！" }, answers.Shown);
+        }
+        Assert.Equal(new[] { "001", "003" }, Listed());
+    }
+
+    [Fact]
     public void Clearing_removes_every_item_and_resetting_clears_every_winner_after_the_question()
     {
         AddItems("一等奖", 2);
@@ -287,10 +301,12 @@ public class TitleManageTests : ProgramTest
         Assert.Equal(new[] { "一号", "二号", "3" }, Listed());
     }
 
-    [Fact]
-    public void Excel_export_writes_every_item_of_the_pool_numbered_in_random_order()
+    [Theory]
+    [InlineData("export.xlsx")]
+    [InlineData("export.xls")]
+    public void Excel_export_writes_every_item_of_the_pool_numbered_in_random_order_in_the_named_format(string name)
     {
-        string path = Path.Combine(Work, "export.xlsx");
+        string path = Path.Combine(Work, name);
         File.Delete(path);
         AddItems("二等奖", 30);
         AddItems("一等奖", 1);
@@ -301,7 +317,9 @@ public class TitleManageTests : ProgramTest
             Tool("toolbtn_exportexcel").PerformClick();
             Assert.Equal("数据导出成功，是否打开？", answers.Shown[1]);
         }
-        ISheet sheet = new XSSFWorkbook(path).GetSheetAt(0);
+        IWorkbook book;
+        using (FileStream fs = File.OpenRead(path)) book = name.EndsWith("xlsx") ? (IWorkbook)new XSSFWorkbook(fs) : new HSSFWorkbook(fs);
+        ISheet sheet = book.GetSheetAt(0);
         Assert.Equal("数据", sheet.SheetName);
         Assert.Equal(new[] { "序号", "内容" }, sheet.GetRow(0).Cells.Take(2).Select(c => c.StringCellValue));
         string[] items = Enumerable.Range(1, 30).Select(i => sheet.GetRow(i).GetCell(1).StringCellValue).ToArray();
