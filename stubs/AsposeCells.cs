@@ -64,7 +64,7 @@ namespace Aspose.Cells
             }
         }
 
-        /// <summary>Copies each sheet's text cells, their style and the column widths.</summary>
+        /// <summary>Copies each sheet's text cells, their font and the column widths.</summary>
         void CopyTo(IWorkbook target)
         {
             for (int i = 0; i < book.NumberOfSheets; i++)
@@ -80,12 +80,8 @@ namespace Aspose.Cells
                         newCell.SetCellValue(cell.StringCellValue);
                         if (cell.CellStyle.Index != 0)
                         {
-                            IFont font = target.CreateFont();
-                            font.FontHeightInPoints = cell.CellStyle.GetFont(book).FontHeightInPoints;
-                            font.IsBold = cell.CellStyle.GetFont(book).IsBold;
-                            newCell.CellStyle = target.CreateCellStyle();
-                            newCell.CellStyle.Alignment = cell.CellStyle.Alignment;
-                            newCell.CellStyle.SetFont(font);
+                            IFont font = cell.CellStyle.GetFont(book);
+                            Cell.SetStyle(target, newCell, font.FontHeightInPoints, font.IsBold);
                         }
                         to.SetColumnWidth(cell.ColumnIndex, from.GetColumnWidth(cell.ColumnIndex));
                     }
@@ -208,11 +204,17 @@ namespace Aspose.Cells
 
         public void SetStyle(Style style)
         {
+            SetStyle(book, cell, style.Font.Size, style.Font.IsBold);
+        }
+
+        /// <summary>The only style the program sets: centred, in the given font size and weight.</summary>
+        internal static void SetStyle(IWorkbook book, ICell cell, double size, bool bold)
+        {
             ICellStyle cellStyle = book.CreateCellStyle();
             cellStyle.Alignment = HorizontalAlignment.Center;
             IFont font = book.CreateFont();
-            font.FontHeightInPoints = style.Font.Size;
-            font.IsBold = style.Font.IsBold;
+            font.FontHeightInPoints = size;
+            font.IsBold = bold;
             cellStyle.SetFont(font);
             cell.CellStyle = cellStyle;
         }
