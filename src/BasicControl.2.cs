@@ -247,7 +247,7 @@ namespace MyProject {
             else
             {
                 tb_name.Visible = false; button1.Visible = false; Lb_Name.Visible = true;
-                Lb_Name.Text = str_text;
+                Str_name = str_text;
                 // Single quotes are doubled so a name like O'Neil stays inside the SQL string
                 // literal.
                 MyMc.getsqlcom("update 系统设置 set 名称='" + str_text.Replace("'", "''") + "' where id=" + ID);

@@ -201,7 +201,7 @@ namespace MyProject
 
         private void 设置背景颜色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ColorDialog cd = new ColorDialog();
+            using (ColorDialog cd = new ColorDialog())
             //显示颜色选择对话框
             if (cd.ShowDialog() == DialogResult.OK)
             {
@@ -226,9 +226,8 @@ namespace MyProject
         private void 重置底图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Class_Function.SetNullImage(this, strid, "背景图片", false);
-            // The section is MyModule.strbiaoshi, which Control_GotFocus sets to the str of the
-            // tile that last received focus.
-            Class_Function.WriteIni(MyModule.strbiaoshi, "背景颜色", new ColorConverter().ConvertToInvariantString(Color.Transparent));
+            // The section is this tile's own str, whichever tile last received focus.
+            Class_Function.WriteIni(str, "背景颜色", new ColorConverter().ConvertToInvariantString(Color.Transparent));
         }
 
         private void 更换姓名底图ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -372,6 +371,7 @@ namespace MyProject
                 // The 3-pixel pen is centred on the path, so the -3 keeps the right and bottom
                 // strokes inside the tile. For a width of 102 the right edge is drawn at x = 99.
                 e.Graphics.DrawRectangle(pn, 0, 0, this.Width - 3, this.Height - 3);
+                pn.Dispose();
             }
         }
         /// <summary>

@@ -273,7 +273,7 @@ namespace MyProject
                     value = defaltstr;
                 }
                 FontConverter fontConverter = new FontConverter();
-                Font font = (Font)fontConverter.ConvertFromString(value);
+                Font font = (Font)fontConverter.ConvertFromInvariantString(value);
                 return font;
             }
             catch (Exception)
@@ -300,7 +300,7 @@ namespace MyProject
                     }
                 }
                 FontConverter fontConverter = new FontConverter();
-                Font readFont = (Font)fontConverter.ConvertFromString(value);
+                Font readFont = (Font)fontConverter.ConvertFromInvariantString(value);
                 return readFont;
             }
             catch (Exception)
@@ -432,15 +432,19 @@ namespace MyProject
                     string str1 = "update " + str_tabel + " set 照片=? where id=?";
                     OleDbConnection myconnection0 = MyModule.getcon();
                     OleDbCommand mycomand1 = new OleDbCommand(str1, myconnection0);
-                    FileStream fs = new FileStream(openFileDialog1.FileName, FileMode.Open);
-                    BinaryReader br = new BinaryReader(fs);
-                    byte[] txtImageData = br.ReadBytes((int)fs.Length);
-                    mycomand1.Parameters.AddWithValue("?", txtImageData);
-                    mycomand1.Parameters.AddWithValue("?", int.Parse(str_id));
-                    mycomand1.ExecuteNonQuery();
-                    br.Close();
-                    fs.Close();
-                    fs.Dispose();
+                    // Opened for reading only, so a read-only picture or one that another program
+                    // holds open can still be stored.
+                    using (FileStream fs = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read))
+                    using (BinaryReader br = new BinaryReader(fs))
+                    {
+                        byte[] txtImageData = br.ReadBytes((int)fs.Length);
+                        mycomand1.Parameters.AddWithValue("?", txtImageData);
+                        mycomand1.Parameters.AddWithValue("?", int.Parse(str_id));
+                        mycomand1.ExecuteNonQuery();
+                        br.Close();
+                        fs.Close();
+                        fs.Dispose();
+                    }
                     MyModule.con_close();
                     // Reloaded from the table, so the control shows what was stored.
                     SetPhoto(control,str_id,str_tabel);
@@ -450,6 +454,7 @@ namespace MyProject
             }
             catch (Exception ex)
             {
+                MyModule.con_close();
                 MessageBox.Show(ex.Message + "\n更换照片失败!", "提示！");
                 return false;
             }
@@ -526,7 +531,9 @@ namespace MyProject
                             byte[] imageByte = (byte[])dt_zhuangshi.Rows[i]["照片"];
                             //定义一个内存流
                             MemoryStream ms = new MemoryStream(imageByte);
-                            System.Drawing.Image img = Image.FromStream(ms);
+                            // A copy, because a picture read from a stream needs that stream for
+                            // as long as it lives, and this one is closed below.
+                            System.Drawing.Image img = new Bitmap(Image.FromStream(ms));
                             ms.Close();
                             ms.Dispose();
                             if (i == 1)

@@ -247,30 +247,30 @@ namespace MyProject
                     case EnumMousePointPosition.MouseSizeTop:
                         // Top moves by the delta and height shrinks by the same amount, keeping
                         // the bottom edge in place.
-                        control.Top = control.Top + (e.Y - p.Y);
+                        control.Top = control.Top + Math.Min(e.Y - p.Y, control.Height - MinHeight);
                         control.Height = control.Height - (e.Y - p.Y);
                         break;
                     case EnumMousePointPosition.MouseSizeLeft:
-                        control.Left = control.Left + e.X - p.X;
+                        control.Left = control.Left + Math.Min(e.X - p.X, control.Width - MinWidth);
                         control.Width = control.Width - (e.X - p.X);
                         break;
                     case EnumMousePointPosition.MouseSizeBottomLeft:
-                        control.Left = control.Left + e.X - p.X;
+                        control.Left = control.Left + Math.Min(e.X - p.X, control.Width - MinWidth);
                         control.Width = control.Width - (e.X - p.X);
                         control.Height = control.Height + e.Y - p1.Y;
                         p1.X = e.X;
                         p1.Y = e.Y;
                         break;
                     case EnumMousePointPosition.MouseSizeTopRight:
-                        control.Top = control.Top + (e.Y - p.Y);
+                        control.Top = control.Top + Math.Min(e.Y - p.Y, control.Height - MinHeight);
                         control.Width = control.Width + (e.X - p1.X);
                         control.Height = control.Height - (e.Y - p.Y);
                         p1.X = e.X;
                         p1.Y = e.Y;
                         break;
                     case EnumMousePointPosition.MouseSizeTopLeft:
-                        control.Left = control.Left + e.X - p.X;
-                        control.Top = control.Top + (e.Y - p.Y);
+                        control.Left = control.Left + Math.Min(e.X - p.X, control.Width - MinWidth);
+                        control.Top = control.Top + Math.Min(e.Y - p.Y, control.Height - MinHeight);
                         control.Width = control.Width - (e.X - p.X);
                         control.Height = control.Height - (e.Y - p.Y);
                         break;

@@ -83,8 +83,10 @@ namespace MyProject
             InitializeComponent();
             Str_name = row["名称"].ToString();
             ID = int.Parse(row["id"].ToString());
-            // The stored score text is shown as is, without going through Str_Score.
+            // The stored score text is shown as is, without going through Str_Score, and its value
+            // is what Str_Score starts from.
             this.tb_score.Text = row["得分"].ToString();
+            Double.TryParse(this.tb_score.Text, out _str_score);
             xuhao = int_xuhao;
             SetFormat();
         }

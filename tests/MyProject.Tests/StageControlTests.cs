@@ -53,7 +53,9 @@ public class StageControlTests : ProgramTest
         }
         Assert.Equal(System.DBNull.Value, Photo(3));
 
-        using (new Answers(Picture("small.png", Color.Green)))
+        string small = Picture("small.png", Color.Green);
+        using (System.IO.File.OpenRead(small)) // another program has the picture open
+        using (new Answers(small))
         {
             MenuItem(pw, "更换底图").PerformClick();
         }
@@ -121,6 +123,7 @@ public class StageControlTests : ProgramTest
         Execute("update 代表队 set 得分=12.5 where id=2");
         Control_Score score = OpenStage().list_score[1];
         Assert.Equal("12.5", score.tb_score.Text);
+        Assert.Equal(12.5, score.Str_Score);
         Assert.Equal(new Rectangle(240, 580, 160, 100), score.Bounds);
 
         using (new Answers(Picture("team.png", Color.Green)))
@@ -248,6 +251,12 @@ public class StageControlTests : ProgramTest
         frm.tile.Control_GotFocus(frm.tile, System.EventArgs.Empty);
         MenuItem(frm.tile, "设置背景透明").PerformClick();
         Assert.Equal("Transparent", Ini("一等奖奖项", "背景颜色"));
+
+        frm.SetMode(true);
+        Click(frm.list_pw[1].Lb_Name);
+        Class_Function.WriteIni("二等奖奖项", "背景颜色", "Black");
+        MenuItem(frm.tile, "设置背景透明").PerformClick();
+        Assert.Equal("Transparent", Ini("二等奖奖项", "背景颜色"));
     }
 
     [Fact]
