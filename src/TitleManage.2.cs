@@ -429,7 +429,10 @@ namespace MyProject
 
                 string str = "delete from 题库  where id =" + id_timu;
                 MyMc.getsqlcom(str);
-                // The row is removed from the database first, then from the page copy.
+                // The row is removed from the database first, then from dt (before the grid can move
+                // rowIndex), then from the page copy.
+                this.dt.Rows.RemoveAt(pageSize * (this.pageCurrent - 1) + rowIndex);
+                this.nMax = this.dt.Rows.Count;
                 // AcceptChanges drops it from the table, so later rows shift up one index.
                 dtTemp.Rows[rowIndex].Delete();
                 dtTemp.AcceptChanges();
@@ -457,7 +460,8 @@ namespace MyProject
             OleDbCommand cmd;
             try
             {
-                rowIndex = dataGridView2.CurrentRow.Index;
+                // The row selected when editing began; a click on another row is refused meanwhile.
+                rowIndex = this.rowIndex;
                 updatastr = " update 题库 set 题目=?,备注=? where id =" + id_timu + "";
                 con = MyModule.getcon();
                 cmd = new OleDbCommand(updatastr, con);
@@ -468,10 +472,10 @@ namespace MyProject
                 cmd.ExecuteNonQuery();
                 MyModule.con_close();
 
-                // Only the page copy changes. dt keeps the text it was loaded with until the next
-                // reload or search.
+                // The page copy changes, and dt with it, so paging away and back shows the edit.
                 dtTemp.Rows[rowIndex]["题目"] = this.txt_timu.Text.ToString();
                 dtTemp.Rows[rowIndex]["备注"] = this.cmb_beizhu.Text.ToString();
+                this.dt.Rows[pageSize * (this.pageCurrent - 1) + rowIndex].ItemArray = dtTemp.Rows[rowIndex].ItemArray;
 
                 Paway.Windows.Forms.Frm_msg.show("提示!", "更新成功!", 1);
                 return true;
@@ -538,14 +542,15 @@ namespace MyProject
             }
             if (Frm_msg.show("提示！", "您确定要清空所有数据吗？", 2))
             {
-                // Deletes every row in 题库, not only those listed. In the grid, only the current
-                // page table is cleared.
+                // Deletes every row in 题库, not only those listed. In the grid, the current page
+                // table is cleared, then the list is reloaded so no other page is left.
                 MyMc.getsqlcom("delete from 题库 ");
                 Paway.Windows.Forms.Frm_msg.show("提示！", "数据删除完成！", 1);
 
                 DataTable insideTable = (DataTable)dataGridView2.DataSource;
                 insideTable.Rows.Clear();
                 dataGridView2.DataSource = insideTable;
+                InitDataGrid();
                 empty();
             }
 
@@ -674,8 +679,9 @@ namespace MyProject
         #region 数据键盘删除
         private void dataGridView4_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyData includes modifiers, so only Delete on its own deletes.
-            if (e.KeyData == Keys.Delete)
+            // KeyData includes modifiers, so only Delete on its own deletes, and not while an
+            // entry is being edited.
+            if (e.KeyData == Keys.Delete && !bj)
             {
                 deletesql(sender, e);
             }
@@ -717,9 +723,9 @@ namespace MyProject
             // Reloads the full list first, so the search covers every row rather than the previous
             // result or the 奖项 filter. It matches against the decrypted text.
             this.InitDataGrid();
-            // Single quotes are doubled for the filter expression. A * or % typed by the user acts
-            // as a wildcard.
-            drsTemp = dt.Select("题目 like '%" + strTemp.Replace("'", "''") + "%'");
+            // Single quotes are doubled for the filter expression. A *, %, [ or ] typed by the user
+            // is bracketed, so it matches itself.
+            drsTemp = dt.Select("题目 like '%" + System.Text.RegularExpressions.Regex.Replace(strTemp.Replace("'", "''"), @"[\[\]*%]", "[$0]") + "%'");
             // With no match, the full list stays loaded.
             if (drsTemp.Length <= 0)
             {

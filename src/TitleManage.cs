@@ -512,6 +512,10 @@ namespace MyProject
                 // was last selected, and not by the grid's current row.
                 string select = "delete from 题库  where id ="+id_timu;
                   MyMc.getsqlcom(select);
+                // The full list loses the same row, so it does not come back on paging. This comes
+                // first: the grid moves its current row, and with it rowIndex, once dtTemp changes.
+                dt.Rows.RemoveAt(pageSize * (pageCurrent - 1) + rowIndex);
+                nMax = dt.Rows.Count;
                 dtTemp.Rows[rowIndex].Delete();
                 // AcceptChanges removes the deleted row from dtTemp, so it no longer sits there in
                 // the Deleted state.
@@ -538,9 +542,10 @@ namespace MyProject
             string select = "";
             try
             {
-                // The index is the row within the current page, which matches the row in dtTemp
-                // and not in dt.
-                int i = dataGridView2.CurrentRow.Index;
+                // The index is the row that was selected when editing began (a click on another row
+                // is refused meanwhile), within the current page: it matches the row in dtTemp and
+                // not in dt.
+                int i = rowIndex;
                      // OleDb binds ? placeholders by position, so the values must be added in the
                      // order 题目, then 备注.
                      select = " update 题库 set 题目=?,备注=? where id =" + id_timu;
@@ -556,6 +561,8 @@ namespace MyProject
                
                 dtTemp.Rows[i]["题目"] = txt_timu.Text.ToString();
                 dtTemp.Rows[i]["备注"] = cmb_beizhu.Text.ToString();
+                // The full list takes the change too, so paging away and back shows it.
+                dt.Rows[pageSize * (pageCurrent - 1) + i].ItemArray = dtTemp.Rows[i].ItemArray;
                 Frm_msg.show("提示!", "更新成功!", 1);
                 return true;
             }
@@ -609,7 +616,8 @@ namespace MyProject
         }
         private void dataGridView4_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Delete)
+            // Ignored while an entry is being edited, as the menu's delete is.
+            if (e.KeyData == Keys.Delete && bj == false)
             {
                 this.deletesql(sender, e);
             }
@@ -647,8 +655,9 @@ namespace MyProject
             this.InitDataGrid();
 
             // % on both sides matches the text anywhere in 题目. Quotes are doubled so the value
-            // stays inside the filter literal.
-            DataRow[] dr = dt.Select("题目 like '%" + str_serch.Replace("'", "''") + "%'");
+            // stays inside the filter literal, and *, %, [ and ] are bracketed so they match
+            // themselves.
+            DataRow[] dr = dt.Select("题目 like '%" + System.Text.RegularExpressions.Regex.Replace(str_serch.Replace("'", "''"), @"[\[\]*%]", "[$0]") + "%'");
             if (dr.Length <= 0)
             {
                 Frm_msg.show("提示", "没有查到有关这的任何信息!", 1);
@@ -710,7 +719,7 @@ namespace MyProject
                     OleDbConnection oleDbconn = MyModule.getcon();
 
                     OleDbCommand cmbis = new OleDbCommand(select, oleDbconn);
-                    FileStream fs = new FileStream(dialog.FileName, FileMode.Open);
+                    FileStream fs = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read);
                     BinaryReader br = new BinaryReader(fs);
                     Byte[] bytearray = br.ReadBytes((int)fs.Length);
 
@@ -834,6 +843,8 @@ namespace MyProject
                 dt.Rows.Clear();
 
                 dataGridView2.DataSource = dt;
+                // The list is reloaded as well, so the pager has no other page to show.
+                InitDataGrid();
                 this.empty();
             }
         }

@@ -127,6 +127,11 @@ public class TitleManageTests : ProgramTest
         Find<Button>("btn_all").PerformClick();
         Assert.Equal(3, Listed().Length);
 
+        Execute("insert into 题库 (类别, 题目) values ('一等奖', '九五%折')");
+        search.Text = "五%折";
+        Find<Button>("btn_search").PerformClick();
+        Assert.Equal(new[] { "九五%折" }, Listed());
+
         Execute("update 题库 set 是否选择=false where 题目='王三'");
         Find<Button>("btn_zj").PerformClick();
         Assert.Equal(new[] { "张三丰" }, Listed());
@@ -169,6 +174,7 @@ public class TitleManageTests : ProgramTest
             Tool("toolbtn_keep").PerformClick();
         }
         Assert.Equal(new[] { "001", "改过的", "003" }, Stored("一等奖"));
+        Assert.Equal(new[] { "001", "改过的", "003" }, Listed());
         Assert.Equal("一等奖", Query("select 备注 from 题库 where 题目='改过的'").Rows[0][0]);
 
         Select(0);
@@ -196,6 +202,30 @@ public class TitleManageTests : ProgramTest
         }
         Assert.Equal(new[] { "004" }, Stored("一等奖"));
         Assert.Equal(new[] { "004" }, Listed());
+    }
+
+    [Fact]
+    public void Deletes_edits_and_clearing_stay_when_the_list_pages_away_and_back()
+    {
+        AddItems("一等奖", 102);
+        Open();
+        using (new Answers(true))
+        {
+            Select(0);
+            Tool("toolbtn_del").PerformClick();
+            Select(1);
+            Tool("toolbtn_updata").PerformClick();
+            Find<TextBox>("txt_timu").Text = "改过的";
+            Tool("toolbtn_keep").PerformClick();
+            Find<Button>("btn_down").PerformClick();
+            Find<Button>("btn_up").PerformClick();
+            Assert.Equal(new[] { "002", "改过的", "004" }, Listed().Take(3));
+
+            Tool("toolbtn_alldel").PerformClick();
+            Find<Button>("btn_down").PerformClick();
+            Find<Button>("btn_up").PerformClick();
+        }
+        Assert.Empty(Listed());
     }
 
     [Fact]
