@@ -40,7 +40,7 @@ namespace MyProject
         /// unless Bool_Edit already made it: Load can come again (Mono raises it when the handle is
         /// recreated), and the handlers Bool_Edit bound must stay removable.
         /// </summary>
-        void Control_Pw_Load(object sender, EventArgs e)
+        void Control_Score_Load(object sender, EventArgs e)
         {
             if (move == null)
             {
@@ -334,7 +334,7 @@ namespace MyProject
             this.Name = "Control_Score";
             this.Padding = new System.Windows.Forms.Padding(5, 12, 5, 12);
             this.Size = new System.Drawing.Size(135, 102);
-            this.Load += new System.EventHandler(this.Control_Pw_Load);
+            this.Load += new System.EventHandler(this.Control_Score_Load);
             this.panel2.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
