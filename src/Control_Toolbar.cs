@@ -19,7 +19,7 @@ namespace MyProject
         public ToolStripButton cb_horcenter = new ToolStripButton("中") { ToolTipText = "水平居中", Enabled = false };
         public ToolStripButton cb_horright = new ToolStripButton("右") { ToolTipText = "水平居右", Enabled = false };
         public ToolStripButton cb_vertop = new ToolStripButton("上") { ToolTipText = "垂直居上", Enabled = false };
-        public ToolStripButton cb_ = new ToolStripButton("下") { ToolTipText = "垂直居下", Enabled = false };
+        public ToolStripButton cb_verbottom = new ToolStripButton("下") { ToolTipText = "垂直居下", Enabled = false };
         public ToolStripButton toolStripButton4 = new ToolStripButton("背景") { Enabled = false };
         public ToolStripDropDownButton toolStripDropDownButton1 = new ToolStripDropDownButton("对齐") { Enabled = false };
         public ToolStripTextBox txt_width = new ToolStripTextBox { ToolTipText = "宽", Width = 40, Enabled = false };
@@ -30,7 +30,7 @@ namespace MyProject
         public Control_Toolbar()
         {
             Items.AddRange(new ToolStripItem[] { cbFamily, cbSize, cbbold, cbitalic, cbunderline, cbfontcolor,
-                cb_horleft, cb_horcenter, cb_horright, cb_vertop, cb_, toolStripButton4, toolStripDropDownButton1,
+                cb_horleft, cb_horcenter, cb_horright, cb_vertop, cb_verbottom, toolStripButton4, toolStripDropDownButton1,
                 txt_width, txt_height, txt_hor, txt_ver });
             // Mono sizes a ToolStripTextBox from its TextBox's preferred width, which is 0 there.
             foreach (ToolStripTextBox box in new[] { txt_width, txt_height, txt_hor, txt_ver })
