@@ -39,8 +39,7 @@ namespace MyProject
         {
             form = frm;
         }
-        Class_Move.EnumMousePointPosition
-        m_MousePointPosition;
+        EnumMousePointPosition m_MousePointPosition;
         /// <summary>
         /// p is the press point and stays fixed for the whole gesture. p1 is the last cursor point
         /// and moves on every step of right or bottom resizing.
@@ -67,19 +66,19 @@ namespace MyProject
             form.Cursor = Cursors.Arrow;
 
             Control control = sender as Control;
-            string a,b,c,d;string aa, bb; 
+            string str_left, str_top, section;
             // Negative positions are pulled back to 0, so a control is not saved partly off the
             // left or top edge.
-            if (control.Left >= 0) a = control.Location.X.ToString();
+            if (control.Left >= 0) str_left = control.Location.X.ToString();
             else
             {
-                a = "0";
+                str_left = "0";
                 control.Left = 0;
             }
-            if (control.Top >= 0) b = control.Location.Y.ToString();
+            if (control.Top >= 0) str_top = control.Location.Y.ToString();
             else
             {
-                b = "0";
+                str_top = "0";
                 control.Top = 0;
             }
             #region 改变控件大小和位置写在配置文件里
@@ -87,18 +86,15 @@ namespace MyProject
             // use Tag as the section name, so Tag must be set or ToString throws.
             if (control.GetType().Name == "Control_Biaoqian" || control.GetType().Name == "PictureBox")
             {
-                c = control.Tag.ToString(); Class_Function.WriteIni(c, "left", a); Class_Function.WriteIni(c, "top", b); Class_Function.WriteIni(c, "width", control.Width.ToString()); Class_Function.WriteIni(c, "height", control.Height.ToString());
+                section = control.Tag.ToString(); Class_Function.WriteIni(section, "left", str_left); Class_Function.WriteIni(section, "top", str_top); Class_Function.WriteIni(section, "width", control.Width.ToString()); Class_Function.WriteIni(section, "height", control.Height.ToString());
             }
             if (control.GetType().Name == "DataGridView")
             {
-                c = control.Tag.ToString(); Class_Function.WriteIni(c, "left", a); Class_Function.WriteIni(c, "top", b); Class_Function.WriteIni(c, "width", control.Width.ToString()); Class_Function.WriteIni(c, "height", control.Height.ToString());
+                section = control.Tag.ToString(); Class_Function.WriteIni(section, "left", str_left); Class_Function.WriteIni(section, "top", str_top); Class_Function.WriteIni(section, "width", control.Width.ToString()); Class_Function.WriteIni(section, "height", control.Height.ToString());
             }
             if (control.GetType().Name == "BasicControl")
             {
-                aa = "left"; bb = "top";
                 BasicControl ct = (BasicControl)control;
-                aa = aa + ct.xuhao;
-                bb = bb + ct.xuhao;
                  // Each instance gets numbered keys, e.g. xuhao 2 writes left2 and top2. Instances
                  // 0 and 1 also write the plain left and top keys. Width and height are shared by
                  // the whole section.
@@ -107,8 +103,8 @@ namespace MyProject
                  Class_Function.WriteIni(ct.str, "left", control.Location.X.ToString());
                  Class_Function.WriteIni(ct.str, "top", control.Location.Y.ToString());
                  }
-                 Class_Function.WriteIni(ct.str, aa, control.Location.X.ToString());
-                 Class_Function.WriteIni(ct.str, bb, control.Location.Y.ToString());
+                 Class_Function.WriteIni(ct.str, "left" + ct.xuhao, control.Location.X.ToString());
+                 Class_Function.WriteIni(ct.str, "top" + ct.xuhao, control.Location.Y.ToString());
                  Class_Function.WriteIni(ct.str, "width", control.Width.ToString());
                  Class_Function.WriteIni(ct.str, "height", control.Height.ToString());
             }
@@ -143,12 +139,12 @@ namespace MyProject
         /// </summary>
         private EnumMousePointPosition MousePointPosition(Size size, MouseEventArgs e)
         {
-            if (e.X >= -5 | e.X <= size.Width | e.Y >= -5 | e.Y <= size.Height)
+            if (e.X >= -Band | e.X <= size.Width | e.Y >= -Band | e.Y <= size.Height)
             {
                 // Corners win over edges: a point within Band (5) pixels of two edges picks the
                 // corner. For a 100x40 control, (3,38) gives BottomLeft, (97,2) TopRight and
                 // (50,20) a drag.
-                if (e.X < Band + 0) //左1 
+                if (e.X < Band) //左1 
                 {
                     if (e.Y < Band) //左上角
                     {
