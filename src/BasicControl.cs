@@ -100,8 +100,7 @@ namespace MyProject
                 else
                 {
                     this.BackgroundImage = null;
-                    Color sf = Class_Function.ReadIniColor(str, "背景颜色", "Transparent");
-                    this.BackColor = sf;
+                    this.BackColor = Class_Function.ReadIniColor(str, "背景颜色", "Transparent");
                 }
                 // Tag holds xuhao as text.
                 this.Tag = xuhao.ToString();

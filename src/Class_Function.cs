@@ -109,7 +109,6 @@ namespace MyProject
         /// </summary>
         public static bool SetColor(string str1, string str2, DataGridViewCellStyle control, string flag)
         {
-            new Ini(Application.StartupPath + "/config.ini");
             ColorDialog colorDialog = new ColorDialog();
             if (colorDialog.ShowDialog() == DialogResult.OK)
             {
@@ -175,8 +174,7 @@ namespace MyProject
             try
             {
                 Ini ini = new Ini(Application.StartupPath + "/config.ini");
-                string value = ini.ReadValue(str1, str2);
-                return value;
+                return ini.ReadValue(str1, str2);
             }
             catch (Exception)
             {
@@ -221,8 +219,7 @@ namespace MyProject
                     value = defaltstr;
                 }
                 ColorConverter colorConverter = new ColorConverter();
-                Color color = (Color)colorConverter.ConvertFromInvariantString(value);
-                return color;
+                return (Color)colorConverter.ConvertFromInvariantString(value);
             }
             catch (Exception)
             {
@@ -249,8 +246,7 @@ namespace MyProject
                     }
                 }
                 ColorConverter colorConverter = new ColorConverter();
-                Color color = (Color)colorConverter.ConvertFromInvariantString(value);
-                return color;
+                return (Color)colorConverter.ConvertFromInvariantString(value);
             }
             catch (Exception)
             {
@@ -273,8 +269,7 @@ namespace MyProject
                     value = defaltstr;
                 }
                 FontConverter fontConverter = new FontConverter();
-                Font font = (Font)fontConverter.ConvertFromInvariantString(value);
-                return font;
+                return (Font)fontConverter.ConvertFromInvariantString(value);
             }
             catch (Exception)
             {
@@ -300,8 +295,7 @@ namespace MyProject
                     }
                 }
                 FontConverter fontConverter = new FontConverter();
-                Font readFont = (Font)fontConverter.ConvertFromInvariantString(value);
-                return readFont;
+                return (Font)fontConverter.ConvertFromInvariantString(value);
             }
             catch (Exception)
             {
@@ -441,9 +435,6 @@ namespace MyProject
                         mycomand1.Parameters.AddWithValue("?", txtImageData);
                         mycomand1.Parameters.AddWithValue("?", int.Parse(str_id));
                         mycomand1.ExecuteNonQuery();
-                        br.Close();
-                        fs.Close();
-                        fs.Dispose();
                     }
                     MyModule.con_close();
                     // Reloaded from the table, so the control shows what was stored.
@@ -597,8 +588,6 @@ namespace MyProject
         {
             try
             {
-                System.Drawing.Image img = null;
-
                 // Quotes are doubled so a name containing ' stays inside the SQL literal; null is
                 // looked up as an empty name.
                 DataTable dt = new MyModule().getDataTable("select 照片 from 环节设置 where 名称='" + (huanjiename ?? "").Replace("'", "''") + "'");
@@ -617,8 +606,7 @@ namespace MyProject
                         // 定义一个内存流
 
                         MemoryStream ms = new MemoryStream(imageByte);
-                        img = Image.FromStream(ms);
-                        control.BackgroundImage = img;
+                        control.BackgroundImage = Image.FromStream(ms);
                         return true;
                     }
                 }
@@ -642,9 +630,7 @@ namespace MyProject
         {
             try
             {
-                System.Drawing.Image img = null;
-
-                DataTable dt = new MyModule().getDataTable("select 照片 from " + str_tabel + " where id=" + int.Parse(str_id) + "");
+                DataTable dt = new MyModule().getDataTable("select 照片 from " + str_tabel + " where id=" + int.Parse(str_id));
                 if (dt.Rows.Count > 0)
                 {
                     if (dt.Rows[0]["照片"] == DBNull.Value)
@@ -660,8 +646,7 @@ namespace MyProject
                         // 定义一个内存流
 
                         MemoryStream ms = new MemoryStream(imageByte);
-                        img = Image.FromStream(ms);
-                        control.BackgroundImage = img;
+                        control.BackgroundImage = Image.FromStream(ms);
                         return true;
                     }
                 }
@@ -696,7 +681,7 @@ namespace MyProject
             // boolsetimage chooses between the bundled nophoto picture and no background.
             if (boolsetimage)
             {
-                control.BackgroundImage = (Image)MyProject.Properties.Resources.nophoto;
+                control.BackgroundImage = MyProject.Properties.Resources.nophoto;
             }
             else
             {
