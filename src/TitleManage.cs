@@ -542,10 +542,9 @@ namespace MyProject
             string select = "";
             try
             {
-                // The index is the row that was selected when editing began (a click on another row
+                // rowIndex is the row that was selected when editing began (a click on another row
                 // is refused meanwhile), within the current page: it matches the row in dtTemp and
                 // not in dt.
-                int i = rowIndex;
                      // OleDb binds ? placeholders by position, so the values must be added in the
                      // order 题目, then 备注.
                      select = " update 题库 set 题目=?,备注=? where id =" + id_timu;
@@ -553,16 +552,16 @@ namespace MyProject
                 OleDbConnection oleDbconn =  MyModule.getcon();
               
                 OleDbCommand oleDbcomm = new OleDbCommand(select, oleDbconn);
-                    oleDbcomm.Parameters.AddWithValue("?", txt_timu.Text.ToString());
+                    oleDbcomm.Parameters.AddWithValue("?", txt_timu.Text);
                     oleDbcomm.Parameters.AddWithValue("?", cmb_beizhu.Text);
                 oleDbcomm.ExecuteNonQuery();
 
                 MyModule.con_close();
                
-                dtTemp.Rows[i]["题目"] = txt_timu.Text.ToString();
-                dtTemp.Rows[i]["备注"] = cmb_beizhu.Text.ToString();
+                dtTemp.Rows[rowIndex]["题目"] = txt_timu.Text;
+                dtTemp.Rows[rowIndex]["备注"] = cmb_beizhu.Text;
                 // The full list takes the change too, so paging away and back shows it.
-                dt.Rows[pageSize * (pageCurrent - 1) + i].ItemArray = dtTemp.Rows[i].ItemArray;
+                dt.Rows[pageSize * (pageCurrent - 1) + rowIndex].ItemArray = dtTemp.Rows[rowIndex].ItemArray;
                 Frm_msg.show("提示!", "更新成功!", 1);
                 return true;
             }
@@ -600,7 +599,7 @@ namespace MyProject
                 OleDbConnection oleDbconn =  MyModule.getcon();
                 OleDbCommand oleDbcomm = new OleDbCommand(select, oleDbconn);
                 oleDbcomm.Parameters.AddWithValue("?", cmb_kemu.Text);
-                oleDbcomm.Parameters.AddWithValue("?", txt_timu.Text.ToString());
+                oleDbcomm.Parameters.AddWithValue("?", txt_timu.Text);
                 oleDbcomm.Parameters.AddWithValue("?", cmb_beizhu.Text);
                 oleDbcomm.ExecuteNonQuery();
                 MyModule.con_close();
@@ -950,7 +949,7 @@ namespace MyProject
                     return;
                 }
                 Aspose.Cells.Workbook xlwkBook = new Aspose.Cells.Workbook();
-                xlwkBook.Open(@ofd.FileName);
+                xlwkBook.Open(ofd.FileName);
                 Aspose.Cells.Cells cells = xlwkBook.Worksheets[0].Cells;
                 // The final true takes the first sheet row as column names, so entries are read
                 // from the second row on. Only the first column is used.
@@ -963,7 +962,7 @@ namespace MyProject
                     try
                     {
 
-                        OleDbConnection oleDbconn = MyModule.getcon(); ;
+                        OleDbConnection oleDbconn = MyModule.getcon();
                        
                         // Each row is inserted on its own. If a later row fails, the rows already
                         // inserted stay in 题库.
@@ -1101,7 +1100,6 @@ namespace MyProject
                 style.HorizontalAlignment = Aspose.Cells.TextAlignmentType.Center;
                 style.Font.Size = 12;
                 style.Font.IsBold = true;
-                style.HorizontalAlignment = Aspose.Cells.TextAlignmentType.Center;
                 int start = 0;
 
                 //填充表头
