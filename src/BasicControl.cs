@@ -314,15 +314,14 @@ namespace MyProject
                 }
                 //验证该次键入是否合法
                 float temp;
-                bool b = false, a = false;
-                b = float.TryParse(this.toolStripTextBox1.Text, out temp);
+                bool textParses = float.TryParse(this.toolStripTextBox1.Text, out temp);
                 // The check appends the dot at the end whatever the caret position. "1.5" followed
                 // by '.' gives "1.5.", which fails to parse while "1.5" parses, so the key is
                 // rejected.
-                a = float.TryParse(this.toolStripTextBox1.Text + e.KeyChar.ToString(), out temp);
-                if (!a)
+                bool withDotParses = float.TryParse(this.toolStripTextBox1.Text + e.KeyChar.ToString(), out temp);
+                if (!withDotParses)
                 {
-                    if (b)
+                    if (textParses)
                     {
                         e.Handled = true;//按下是小数点返回true
                         return;

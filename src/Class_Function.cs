@@ -475,13 +475,11 @@ namespace MyProject
                 }
                 float f;
                 float f1;
-                bool blfloat = false;
-                bool blfloat1 = false;
-                blfloat = float.TryParse(tb_score.Text, out f);
+                bool blfloat = float.TryParse(tb_score.Text, out f);
                 // A second dot makes the text unparsable: "3.5" parses but "3.5." does not, so
                 // that key is dropped, while "3" to "3." parses and is let through. Only the whole
                 // text is checked, not where the caret is.
-                blfloat1 = float.TryParse(tb_score.Text + e.KeyChar.ToString(), out f1);
+                bool blfloat1 = float.TryParse(tb_score.Text + e.KeyChar.ToString(), out f1);
                 if (blfloat1==false)
                 {
                     if (blfloat == true) //判断小数点是否输入过
