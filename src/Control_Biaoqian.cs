@@ -122,13 +122,13 @@ namespace MyProject
                 }
                 Size size = MyModule.size;
                 int x, y;
-                int xx, yy;
+                int width, height;
                 // With no stored left, the default centres the box on MyModule.size, for example
                 // (1366 - 284) / 2 = 541.
                 x = Class_Function.ReadIniInt(str, "left", ((size.Width - this.Width) / 2).ToString());
                 y = Class_Function.ReadIniInt(str, "top", "100");
-                xx = Class_Function.ReadIniInt(str, "width", this.Width.ToString());
-                yy = Class_Function.ReadIniInt(str, "height", this.Height.ToString());
+                width = Class_Function.ReadIniInt(str, "width", this.Width.ToString());
+                height = Class_Function.ReadIniInt(str, "height", this.Height.ToString());
 
                 int windows_width, windows_height;
                 windows_width = Class_Function.ReadIniInt("分辨率", "x", "1366");
@@ -137,13 +137,13 @@ namespace MyProject
                 // Size is clamped before position, since the position fix uses the clamped size.
                 // For example, a width of 1400 on a 1366 screen becomes Convert.ToInt32(1024.5) =
                 // 1024, because it rounds half to even.
-                if (xx >= windows_width)
+                if (width >= windows_width)
                 {
-                    xx = System.Convert.ToInt32(windows_width * 0.75);
+                    width = System.Convert.ToInt32(windows_width * 0.75);
                 }
-                if (yy >= windows_height)
+                if (height >= windows_height)
                 {
-                    yy = System.Convert.ToInt32(windows_height * 0.75);
+                    height = System.Convert.ToInt32(windows_height * 0.75);
                 }
 
                 // Only a position past the screen edge is pulled back, and a box that starts
@@ -151,7 +151,7 @@ namespace MyProject
                 // stored negative left.
                 if (x > windows_width)
                 {
-                    x = windows_width - xx;
+                    x = windows_width - width;
                 }
                 if (x < 0)
                 {
@@ -159,7 +159,7 @@ namespace MyProject
                 }
                 if (y > windows_height)
                 {
-                    y = windows_height - yy;
+                    y = windows_height - height;
                 }
                 if (y < 0)
                 {
@@ -167,7 +167,7 @@ namespace MyProject
                 }
 
                 //恢复上一次记录的位置和大小
-                this.SetBounds(x, y, xx, yy);
+                this.SetBounds(x, y, width, height);
 
                 //控件属性
 
